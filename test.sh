@@ -1,16 +1,16 @@
 set -e
 dotnet build -v q src/Launcher/Launcher
-e=$PWD/src/Launcher/Launcher/bin/Debug/net48/Launcher.exe
+exe=$PWD/src/Launcher/Launcher/bin/Debug/net48/Launcher.exe
 cd "$(mktemp -d)"
-p=0 f=0
-t() {
+passed=0 failed=0
+check() {
 	rm -rf Programs; mkdir -p Programs/obtaLio; $2
-	if o=$(mono "$e" $1 x) && [ "$o" = "Squirrel: $1 x" ] && [ "$(ls Programs)" = "$3" ]
-	then p=$((p+1)); else f=$((f+1)); echo "FAIL: $1"; fi
+	if out=$(mono "$exe" $1 x) && [ "$out" = "Squirrel: $1 x" ] && [ "$(ls Programs)" = "$3" ]
+	then passed=$((passed+1)); else failed=$((failed+1)); echo "FAIL: $1"; fi
 }
-t install : ''
-t UnInstall : ''
-t install 'touch Programs/obtaLio/a' obtaLio
-t update : obtaLio
-echo "$p passed, $f failed"
-[ $f = 0 ]
+check install : ''
+check UnInstall : ''
+check install 'touch Programs/obtaLio/a' obtaLio
+check update : obtaLio
+echo "$passed passed, $failed failed"
+[ $failed = 0 ]
